@@ -25,7 +25,7 @@ namespace Privoza.TEKNOsim.Common.UI
             // 4.5 % 0.6 is 0.3, which formats as "7.30" and shows as "7:30".
             double time = (doValue / _TickFrequency) * 0.05;
 
-            return string.Format("{0:F2}", Math.Floor(time / 0.6) + (time % 0.6)).Replace(".", ":");
+            return string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0:F2}", Math.Floor(time / 0.6) + (time % 0.6)).Replace(".", ":");
         }
 
         public object ConvertBack(object value, Type targetType, object parameter, System.Globalization.CultureInfo culture)
