@@ -46,7 +46,7 @@ namespace Privoza.TEKNOsim.Common.UI
 
         public string Prompt
         {
-            get { return this.LblPrompt.Content.ToString(); }
+            get { return System.Convert.ToString(this.LblPrompt.Content); }
             set { this.LblPrompt.Content = value; }
         }
 

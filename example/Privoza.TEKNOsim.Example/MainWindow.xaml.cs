@@ -21,6 +21,10 @@ namespace Privoza.TEKNOsim.Example
         {
             // Window has its own Language property, so the switcher is named through its namespace.
             Common.Language.SetCulture(((LanguageItem)this.CmbLanguage.SelectedItem).Culture);
+            // The texts were written in the old culture; rewriting them keeps them readable, so
+            // Check does not report the controls' own numbers as invalid.
+            this.ChkLength.Value = this.ChkLength.Value;
+            this.RadWidth.Value = this.RadWidth.Value;
         }
 
         private void BtnCheck_Click(object sender, RoutedEventArgs e)

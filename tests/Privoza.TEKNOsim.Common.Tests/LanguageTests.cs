@@ -33,6 +33,10 @@ namespace Privoza.TEKNOsim.Common.Tests
             Assert.Equal("Swedish", Language.Instance.Name);
             Language.SetCulture("de-DE");
             Assert.Equal("Global", Language.Instance.Name);
+            Language.SetCulture("sv-SE");
+            new Language();
+            Assert.Equal("sv-SE", Language.Instance.Culture);
+            Assert.Equal("Swedish", Language.Instance.Name);
 
             Assert.True(Language.Contains("en-US"));
             Assert.False(Language.Contains("de-DE"));

@@ -35,6 +35,8 @@ namespace Privoza.TEKNOsim.Common
 
         public Language()
         {
+            // A new instance starts with the culture in force, so Culture and Name stay readable.
+            _Culture = Thread.CurrentThread.CurrentUICulture.Name;
             Instance = this;
         }
 
