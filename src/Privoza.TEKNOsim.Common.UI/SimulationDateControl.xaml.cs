@@ -1,6 +1,5 @@
 using System.Windows;
 using System.Windows.Controls;
-using Privoza.TEKNOsim.Common;
 
 namespace Privoza.TEKNOsim.Common.UI
 {

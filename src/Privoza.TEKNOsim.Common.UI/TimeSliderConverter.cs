@@ -18,12 +18,12 @@ namespace Privoza.TEKNOsim.Common.UI
         #region IValueConverter Members
         public object Convert(object value, Type targetType, object parameter, System.Globalization.CultureInfo culture)
         {
-            double doValue = 0;
-            double.TryParse(value.ToString(), out doValue);
+            double hours = 0;
+            double.TryParse(value.ToString(), out hours);
 
             // Each five-minute tick adds 0.05, so 7.5 hours gives 4.5. Floor(4.5 / 0.6) is 7 and
             // 4.5 % 0.6 is 0.3, which formats as "7.30" and shows as "7:30".
-            double time = (doValue / _TickFrequency) * 0.05;
+            double time = (hours / _TickFrequency) * 0.05;
 
             return string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0:F2}", Math.Floor(time / 0.6) + (time % 0.6)).Replace(".", ":");
         }

@@ -11,7 +11,6 @@ using System.Globalization;
 using System.Threading;
 using System.Collections.Generic;
 using Privoza.TEKNOsim.Common.Properties;
-using Privoza.TEKNOsim.Common;
 
 namespace Privoza.TEKNOsim.Common
 {

@@ -1,4 +1,3 @@
-using Privoza.TEKNOsim.Common;
 using Xunit;
 
 namespace Privoza.TEKNOsim.Common.Tests

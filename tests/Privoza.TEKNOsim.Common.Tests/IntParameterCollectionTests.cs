@@ -1,5 +1,4 @@
 using System;
-using Privoza.TEKNOsim.Common;
 using Xunit;
 
 namespace Privoza.TEKNOsim.Common.Tests

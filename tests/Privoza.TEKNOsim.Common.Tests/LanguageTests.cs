@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
 using System.Threading;
-using Privoza.TEKNOsim.Common;
 using Xunit;
 
 // Language is static and sets the running thread's cultures, so no two tests run at once.
